@@ -104,12 +104,12 @@ namespace WedgeShots
                 preffixForSave = preffixForSave.Replace(word, "");
                 suffixForSave = suffixForSave.Replace(word, "");
             }
-            replaceFrom1 = IniFile.Instance.iniRead("SCANNER_CONFIG", "replaceFrom1", "");
-            replaceTo1 = IniFile.Instance.iniRead("SCANNER_CONFIG", "replaceTo1", "");
-            replaceFrom2 = IniFile.Instance.iniRead("SCANNER_CONFIG", "replaceFrom2", "");
-            replaceTo2 = IniFile.Instance.iniRead("SCANNER_CONFIG", "replaceTo2", "");
-            replaceFrom3 = IniFile.Instance.iniRead("SCANNER_CONFIG", "replaceFrom3", "");
-            replaceTo3 = IniFile.Instance.iniRead("SCANNER_CONFIG", "replaceTo3", "");
+            replaceFrom1 = ControlCodeToString(IniFile.Instance.iniRead("SCANNER_CONFIG", "replaceFrom1", ""));
+            replaceTo1 = ControlCodeToString(IniFile.Instance.iniRead("SCANNER_CONFIG", "replaceTo1", ""));
+            replaceFrom2 = ControlCodeToString(IniFile.Instance.iniRead("SCANNER_CONFIG", "replaceFrom2", ""));
+            replaceTo2 = ControlCodeToString(IniFile.Instance.iniRead("SCANNER_CONFIG", "replaceTo2", ""));
+            replaceFrom3 = ControlCodeToString(IniFile.Instance.iniRead("SCANNER_CONFIG", "replaceFrom3", ""));
+            replaceTo3 = ControlCodeToString(IniFile.Instance.iniRead("SCANNER_CONFIG", "replaceTo3", ""));
             int.TryParse(IniFile.Instance.iniRead("SCANNER_CONFIG", "dataExtractionStart", ""), out this.subStringFrom);
             int.TryParse(IniFile.Instance.iniRead("SCANNER_CONFIG", "dataExtractionNumber", ""), out this.subStringLength);
             if (IniFile.Instance.iniRead("DATA_CONFIG", "afterScanTakePicture", "") == "true")
@@ -139,8 +139,8 @@ namespace WedgeShots
             try
             {
                 // Takes the text after the first three characters of the port name, so "COM12"
-                // gives 12. A value shorter than three characters or with a non-numeric tail
-                // throws and stops the start sequence.
+                // gives 12, which is port 11 for WelHwCom_PortOpen (0 is COM1). A value shorter than
+                // three characters or with a non-numeric tail throws and stops the start sequence.
                 portNum = int.Parse(IniFile.Instance.iniRead("SCANNER_CONFIG", "portName", "COM1").Substring(3));
             }
             catch (Exception erorrE)
@@ -283,7 +283,7 @@ namespace WedgeShots
             }
             // A negative handle means the open failed. Every later ScanUtil call depends on comId
             // being the handle returned here.
-            comId = ScanUtil.WelHwCom_PortOpen(portNum, speedNum, 1, 0, 0, 2, 10);
+            comId = ScanUtil.WelHwCom_PortOpen(portNum - 1, speedNum, 1, 0, 0, 2, 10);
             if (comId >= 0)
             {
                 // Reads and discards anything already waiting in the buffer, so stale bytes are
@@ -393,6 +393,7 @@ namespace WedgeShots
             AccountForm.Instance.Owner = this;//自分を親に設定
             AccountForm.Instance.ShowDialog();
             AccountForm.Instance.Dispose();
+            LoginCheck();
         }
         /// <summary>
         /// about押した時の処理
@@ -709,7 +710,7 @@ namespace WedgeShots
                 }
             }
             // データをファイルへ保存
-            DBUtil.InsertData("READ_DATA_TABLE", data, picturePathList);
+            DBUtil.InsertData("READ_DATA_TABLE", preffixForSave + data + suffixForSave, picturePathList);
         }
         /// <summary>
         /// 最小化アイコンをダブルクリックしたときの処理
