@@ -79,8 +79,6 @@ namespace WedgeShots
             this.portNameLabel.AutoSize = true;
             this.portNameLabel.Location = new System.Drawing.Point(12, 15);
             this.portNameLabel.Name = "portNameLabel";
-            this.portNameLabel.Size = new System.Drawing.Size(39, 12);
-            this.portNameLabel.TabIndex = 0;
             this.portNameLabel.Text = "ポート";
             // 
             // portNameComboBox
@@ -95,8 +93,6 @@ namespace WedgeShots
             this.communicationSpeedLabel.AutoSize = true;
             this.communicationSpeedLabel.Location = new System.Drawing.Point(12, 43);
             this.communicationSpeedLabel.Name = "communicationSpeedLabel";
-            this.communicationSpeedLabel.Size = new System.Drawing.Size(51, 12);
-            this.communicationSpeedLabel.TabIndex = 2;
             this.communicationSpeedLabel.Text = "通信速度";
             // 
             // communicationSpeedComboBox
@@ -122,8 +118,6 @@ namespace WedgeShots
             this.preffixLabel.AutoSize = true;
             this.preffixLabel.Location = new System.Drawing.Point(12, 71);
             this.preffixLabel.Name = "preffixLabel";
-            this.preffixLabel.Size = new System.Drawing.Size(87, 12);
-            this.preffixLabel.TabIndex = 4;
             this.preffixLabel.Text = "プレフィックス";
             // 
             // preffixTextBox
@@ -138,8 +132,6 @@ namespace WedgeShots
             this.suffixLabel.AutoSize = true;
             this.suffixLabel.Location = new System.Drawing.Point(12, 99);
             this.suffixLabel.Name = "suffixLabel";
-            this.suffixLabel.Size = new System.Drawing.Size(75, 12);
-            this.suffixLabel.TabIndex = 6;
             this.suffixLabel.Text = "サフィックス";
             // 
             // suffixTextBox
@@ -154,8 +146,6 @@ namespace WedgeShots
             this.replaceLabel.AutoSize = true;
             this.replaceLabel.Location = new System.Drawing.Point(12, 127);
             this.replaceLabel.Name = "replaceLabel";
-            this.replaceLabel.Size = new System.Drawing.Size(75, 12);
-            this.replaceLabel.TabIndex = 8;
             this.replaceLabel.Text = "置換(前→後)";
             // 
             // replaceFrom1TextBox
@@ -205,8 +195,6 @@ namespace WedgeShots
             this.dataExtractionLabel.AutoSize = true;
             this.dataExtractionLabel.Location = new System.Drawing.Point(12, 211);
             this.dataExtractionLabel.Name = "dataExtractionLabel";
-            this.dataExtractionLabel.Size = new System.Drawing.Size(129, 12);
-            this.dataExtractionLabel.TabIndex = 15;
             this.dataExtractionLabel.Text = "抽出(開始位置,文字数)";
             // 
             // dataExtractionStartNumericUpDown
@@ -230,7 +218,6 @@ namespace WedgeShots
             this.readBuzzerCheckBox.AutoSize = true;
             this.readBuzzerCheckBox.Location = new System.Drawing.Point(12, 236);
             this.readBuzzerCheckBox.Name = "readBuzzerCheckBox";
-            this.readBuzzerCheckBox.Size = new System.Drawing.Size(129, 16);
             this.readBuzzerCheckBox.TabIndex = 18;
             this.readBuzzerCheckBox.Text = "読み取り時のブザー";
             this.readBuzzerCheckBox.UseVisualStyleBackColor = true;
@@ -240,7 +227,6 @@ namespace WedgeShots
             this.readVibrationCheckBox.AutoSize = true;
             this.readVibrationCheckBox.Location = new System.Drawing.Point(12, 260);
             this.readVibrationCheckBox.Name = "readVibrationCheckBox";
-            this.readVibrationCheckBox.Size = new System.Drawing.Size(189, 16);
             this.readVibrationCheckBox.TabIndex = 19;
             this.readVibrationCheckBox.Text = "読み取り時のバイブレーション";
             this.readVibrationCheckBox.UseVisualStyleBackColor = true;
@@ -250,7 +236,6 @@ namespace WedgeShots
             this.readLedCheckBox.AutoSize = true;
             this.readLedCheckBox.Location = new System.Drawing.Point(12, 284);
             this.readLedCheckBox.Name = "readLedCheckBox";
-            this.readLedCheckBox.Size = new System.Drawing.Size(111, 16);
             this.readLedCheckBox.TabIndex = 20;
             this.readLedCheckBox.Text = "読み取り時のLED";
             this.readLedCheckBox.UseVisualStyleBackColor = true;
@@ -260,7 +245,6 @@ namespace WedgeShots
             this.pictureLedCheckBox.AutoSize = true;
             this.pictureLedCheckBox.Location = new System.Drawing.Point(12, 308);
             this.pictureLedCheckBox.Name = "pictureLedCheckBox";
-            this.pictureLedCheckBox.Size = new System.Drawing.Size(87, 16);
             this.pictureLedCheckBox.TabIndex = 21;
             this.pictureLedCheckBox.Text = "撮影時のLED";
             this.pictureLedCheckBox.UseVisualStyleBackColor = true;
@@ -270,7 +254,6 @@ namespace WedgeShots
             this.autoScanCheckBox.AutoSize = true;
             this.autoScanCheckBox.Location = new System.Drawing.Point(12, 332);
             this.autoScanCheckBox.Name = "autoScanCheckBox";
-            this.autoScanCheckBox.Size = new System.Drawing.Size(141, 16);
             this.autoScanCheckBox.TabIndex = 22;
             this.autoScanCheckBox.Text = "起動時に読み取り開始";
             this.autoScanCheckBox.UseVisualStyleBackColor = true;
@@ -280,8 +263,6 @@ namespace WedgeShots
             this.savePeriodLabel.AutoSize = true;
             this.savePeriodLabel.Location = new System.Drawing.Point(300, 15);
             this.savePeriodLabel.Name = "savePeriodLabel";
-            this.savePeriodLabel.Size = new System.Drawing.Size(75, 12);
-            this.savePeriodLabel.TabIndex = 23;
             this.savePeriodLabel.Text = "保存期間(日)";
             // 
             // savePeriodNumericUpDown
@@ -298,7 +279,6 @@ namespace WedgeShots
             this.afterScanTakePictureCheckBox.AutoSize = true;
             this.afterScanTakePictureCheckBox.Location = new System.Drawing.Point(300, 40);
             this.afterScanTakePictureCheckBox.Name = "afterScanTakePictureCheckBox";
-            this.afterScanTakePictureCheckBox.Size = new System.Drawing.Size(117, 16);
             this.afterScanTakePictureCheckBox.TabIndex = 25;
             this.afterScanTakePictureCheckBox.Text = "読み取り後に撮影";
             this.afterScanTakePictureCheckBox.UseVisualStyleBackColor = true;
@@ -308,8 +288,6 @@ namespace WedgeShots
             this.afterScanLabel.AutoSize = true;
             this.afterScanLabel.Location = new System.Drawing.Point(300, 67);
             this.afterScanLabel.Name = "afterScanLabel";
-            this.afterScanLabel.Size = new System.Drawing.Size(105, 12);
-            this.afterScanLabel.TabIndex = 26;
             this.afterScanLabel.Text = "撮影回数,間隔(秒)";
             // 
             // afterScanNumberNumericUpDown
@@ -335,8 +313,6 @@ namespace WedgeShots
             this.afterScanSaveFolderLabel.AutoSize = true;
             this.afterScanSaveFolderLabel.Location = new System.Drawing.Point(300, 95);
             this.afterScanSaveFolderLabel.Name = "afterScanSaveFolderLabel";
-            this.afterScanSaveFolderLabel.Size = new System.Drawing.Size(87, 12);
-            this.afterScanSaveFolderLabel.TabIndex = 29;
             this.afterScanSaveFolderLabel.Text = "保存先フォルダ";
             // 
             // afterScanSaveFolderTextBox
@@ -361,7 +337,6 @@ namespace WedgeShots
             this.specifiedTimeEnable1CheckBox.AutoSize = true;
             this.specifiedTimeEnable1CheckBox.Location = new System.Drawing.Point(300, 122);
             this.specifiedTimeEnable1CheckBox.Name = "specifiedTimeEnable1CheckBox";
-            this.specifiedTimeEnable1CheckBox.Size = new System.Drawing.Size(75, 16);
             this.specifiedTimeEnable1CheckBox.TabIndex = 32;
             this.specifiedTimeEnable1CheckBox.Text = "指定時刻1";
             this.specifiedTimeEnable1CheckBox.UseVisualStyleBackColor = true;
@@ -381,7 +356,6 @@ namespace WedgeShots
             this.specifiedTimeEnable2CheckBox.AutoSize = true;
             this.specifiedTimeEnable2CheckBox.Location = new System.Drawing.Point(300, 150);
             this.specifiedTimeEnable2CheckBox.Name = "specifiedTimeEnable2CheckBox";
-            this.specifiedTimeEnable2CheckBox.Size = new System.Drawing.Size(75, 16);
             this.specifiedTimeEnable2CheckBox.TabIndex = 34;
             this.specifiedTimeEnable2CheckBox.Text = "指定時刻2";
             this.specifiedTimeEnable2CheckBox.UseVisualStyleBackColor = true;
@@ -401,7 +375,6 @@ namespace WedgeShots
             this.specifiedTimeEnable3CheckBox.AutoSize = true;
             this.specifiedTimeEnable3CheckBox.Location = new System.Drawing.Point(300, 178);
             this.specifiedTimeEnable3CheckBox.Name = "specifiedTimeEnable3CheckBox";
-            this.specifiedTimeEnable3CheckBox.Size = new System.Drawing.Size(75, 16);
             this.specifiedTimeEnable3CheckBox.TabIndex = 36;
             this.specifiedTimeEnable3CheckBox.Text = "指定時刻3";
             this.specifiedTimeEnable3CheckBox.UseVisualStyleBackColor = true;
@@ -421,7 +394,6 @@ namespace WedgeShots
             this.specifiedTimeEnable4CheckBox.AutoSize = true;
             this.specifiedTimeEnable4CheckBox.Location = new System.Drawing.Point(300, 206);
             this.specifiedTimeEnable4CheckBox.Name = "specifiedTimeEnable4CheckBox";
-            this.specifiedTimeEnable4CheckBox.Size = new System.Drawing.Size(75, 16);
             this.specifiedTimeEnable4CheckBox.TabIndex = 38;
             this.specifiedTimeEnable4CheckBox.Text = "指定時刻4";
             this.specifiedTimeEnable4CheckBox.UseVisualStyleBackColor = true;
@@ -441,7 +413,6 @@ namespace WedgeShots
             this.specifiedTimeEnable5CheckBox.AutoSize = true;
             this.specifiedTimeEnable5CheckBox.Location = new System.Drawing.Point(300, 234);
             this.specifiedTimeEnable5CheckBox.Name = "specifiedTimeEnable5CheckBox";
-            this.specifiedTimeEnable5CheckBox.Size = new System.Drawing.Size(75, 16);
             this.specifiedTimeEnable5CheckBox.TabIndex = 40;
             this.specifiedTimeEnable5CheckBox.Text = "指定時刻5";
             this.specifiedTimeEnable5CheckBox.UseVisualStyleBackColor = true;
@@ -461,8 +432,6 @@ namespace WedgeShots
             this.specifiedLabel.AutoSize = true;
             this.specifiedLabel.Location = new System.Drawing.Point(300, 263);
             this.specifiedLabel.Name = "specifiedLabel";
-            this.specifiedLabel.Size = new System.Drawing.Size(105, 12);
-            this.specifiedLabel.TabIndex = 42;
             this.specifiedLabel.Text = "撮影回数,間隔(秒)";
             // 
             // specifiedNumberNumericUpDown
@@ -488,8 +457,6 @@ namespace WedgeShots
             this.pictureRotationLabel.AutoSize = true;
             this.pictureRotationLabel.Location = new System.Drawing.Point(300, 291);
             this.pictureRotationLabel.Name = "pictureRotationLabel";
-            this.pictureRotationLabel.Size = new System.Drawing.Size(63, 12);
-            this.pictureRotationLabel.TabIndex = 45;
             this.pictureRotationLabel.Text = "写真の回転";
             // 
             // pictureRotationComboBox
