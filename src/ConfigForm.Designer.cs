@@ -432,7 +432,7 @@ namespace WedgeShots
             this.specifiedLabel.AutoSize = true;
             this.specifiedLabel.Location = new System.Drawing.Point(300, 263);
             this.specifiedLabel.Name = "specifiedLabel";
-            this.specifiedLabel.Text = "撮影回数,間隔(秒)";
+            this.specifiedLabel.Text = "指定時刻の回数,間隔(秒)";
             // 
             // specifiedNumberNumericUpDown
             // 
