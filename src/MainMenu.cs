@@ -515,8 +515,9 @@ namespace WedgeShots
         private void ReceiveTimer_Tick(object sender, EventArgs e)
         {
             // The timer is turned off before reading so ticks never overlap. Every path through
-            // ReadTask turns it back on through Invoke, except the paths that return early or
-            // throw.
+            // ReadTask turns it back on through BeginInvoke, except the paths that return early or
+            // throw, and unless Open or End has cancelled reading. BeginInvoke does not wait for
+            // the UI thread, which may itself be waiting in Open or End for the lock ReadTask holds.
             receiveTimer.Enabled = false;
             Task.Run(() => { ReadTask(); });
         }
@@ -599,24 +600,24 @@ namespace WedgeShots
                         SaveImage(rawData);
                         // スキャン開始
                         ScanUtil.ReadOn(comId);
-                        Invoke((MethodInvoker)(() =>
+                        BeginInvoke((MethodInvoker)(() =>
                         {
-                            receiveTimer.Enabled = true;
+                            receiveTimer.Enabled = !token.IsCancellationRequested;
                         }));
                     }
                     else
                     {
-                        Invoke((MethodInvoker)(() =>
+                        BeginInvoke((MethodInvoker)(() =>
                         {
-                            receiveTimer.Enabled = true;
+                            receiveTimer.Enabled = !token.IsCancellationRequested;
                         }));
                     }
                 }
                 else
                 {
-                    Invoke((MethodInvoker)(() =>
+                    BeginInvoke((MethodInvoker)(() =>
                     {
-                        receiveTimer.Enabled = true;
+                        receiveTimer.Enabled = !token.IsCancellationRequested;
                     }));
                 }
             }
@@ -646,11 +647,13 @@ namespace WedgeShots
             {
                 if (!Directory.Exists(afterScanSaveFolder))
                 {
-                    Invoke((MethodInvoker)(() =>
+                    BeginInvoke((MethodInvoker)(() =>
                     {
-                        receiveTimer.Enabled = true;
+                        receiveTimer.Enabled = !token.IsCancellationRequested;
                     }));
                     ScanUtil.ReadOn(comId);
+                    // The scan is still recorded, without photos.
+                    DBUtil.InsertData("READ_DATA_TABLE", preffixForSave + data + suffixForSave, picturePathList);
                     return;
                 }
                 string saveFolder = afterScanSaveFolder + "/" + DateTime.Now.ToString("yyMMdd");

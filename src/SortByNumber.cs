@@ -29,8 +29,11 @@ namespace WedgeShots {
                 //数値に変換したものを基準に、比較させる
                 return xxx - yyy;
             } catch {
-                // When either side cannot be parsed, the pair is reported as equal.
-                return 0;
+                // When either side cannot be parsed, the digits are compared as a number of any
+                // length: no digits count as 0, and a longer number (leading zeros aside) is larger.
+                xx = xx.TrimStart('0');
+                yy = yy.TrimStart('0');
+                return xx.Length != yy.Length ? xx.Length - yy.Length : string.CompareOrdinal(xx, yy);
             }
         }
     }

@@ -167,6 +167,11 @@ namespace WedgeShots.Tests
             Assert.Equal(2, start);
             Assert.Equal("#{enter}", suffix);
             Assert.Equal("#{enter}", IniFile.Instance.iniRead("SCANNER_CONFIG", "suffix", ""));
+
+            // The port list is sorted by number; a name with no digits, or too many for an int, keeps the order whole.
+            string[] ports = { "COM3", "COM", "COM10", "COM99999999999", "COM1" };
+            Array.Sort(ports, new SortByNumber());
+            Assert.Equal(new[] { "COM", "COM1", "COM3", "COM10", "COM99999999999" }, ports);
         }
 
         [Fact]

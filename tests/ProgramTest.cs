@@ -61,13 +61,9 @@ namespace WedgeShots.Tests
             File.AppendAllText(Path.Combine(portFolder, "COM1"), data + "\n");
         }
 
-        /// <summary>
-        /// 開く (or 終了), once the last ReadTask has handed the timer back: they wait for the lock
-        /// that ReadTask holds while it waits for the UI thread.
-        /// </summary>
+        /// <summary>開く (or 終了) from the tray icon's menu.</summary>
         protected void StopReading(string handler = "OpenToolStripMenuItem_Click")
         {
-            WaitUntil(() => Get<System.Windows.Forms.Timer>(menu, "receiveTimer").Enabled);
             Call(menu, handler);
         }
 

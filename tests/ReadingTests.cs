@@ -119,6 +119,20 @@ namespace WedgeShots.Tests
                     Assert.True(image.GetPixel(24, 56).GetBrightness() > 0.8);
                 }
             }
+
+            // 開く from the tray during a series cancels it: its photos go, and reading stays off.
+            Scan("2");
+            WaitUntil(() => Directory.GetFiles(Path.Combine(folder, DateTime.Now.ToString("yyMMdd"))).Length == 3);
+            System.Threading.Thread ui = System.Threading.Thread.CurrentThread;
+            using (new System.Threading.Timer(state => ui.Interrupt(), null, 10000, System.Threading.Timeout.Infinite))
+            {
+                Call(menu, "OpenToolStripMenuItem_Click");
+            }
+            Assert.True(menu.Visible);
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(folder, DateTime.Now.ToString("yyMMdd"))).Length);
+            Application.DoEvents();
+            Assert.False(Get<Timer>(menu, "receiveTimer").Enabled);
+            Assert.Single(Records("READ_DATA_TABLE"));
         }
 
         [Fact]
