@@ -108,7 +108,8 @@ namespace WedgeShots.Tests
             WaitUntil(() => Records("READ_DATA_TABLE").Length == 1);
             string[] record = Records("READ_DATA_TABLE")[0];
             Assert.Equal("4901234567894", record[2]);
-            Assert.Equal(2, Directory.GetFiles(Path.Combine(folder, DateTime.Now.ToString("yyMMdd"))).Length);
+            string dayFolder = Path.Combine(folder, DateTime.Now.ToString("yyMMdd"));
+            Assert.Equal(2, Directory.GetFiles(dayFolder).Length);
             Assert.Equal("", record[5]);
             foreach (string picture in record.Skip(3).Take(2))
             {
@@ -122,14 +123,14 @@ namespace WedgeShots.Tests
 
             // 開く from the tray during a series cancels it: its photos go, and reading stays off.
             Scan("2");
-            WaitUntil(() => Directory.GetFiles(Path.Combine(folder, DateTime.Now.ToString("yyMMdd"))).Length == 3);
+            WaitUntil(() => Directory.GetFiles(dayFolder).Length == 3);
             System.Threading.Thread ui = System.Threading.Thread.CurrentThread;
             using (new System.Threading.Timer(state => ui.Interrupt(), null, 10000, System.Threading.Timeout.Infinite))
             {
-                Call(menu, "OpenToolStripMenuItem_Click");
+                StopReading();
             }
             Assert.True(menu.Visible);
-            Assert.Equal(2, Directory.GetFiles(Path.Combine(folder, DateTime.Now.ToString("yyMMdd"))).Length);
+            Assert.Equal(2, Directory.GetFiles(dayFolder).Length);
             Application.DoEvents();
             Assert.False(Get<Timer>(menu, "receiveTimer").Enabled);
             Assert.Single(Records("READ_DATA_TABLE"));
