@@ -151,39 +151,39 @@ namespace WedgeShots
             }
             string speedStr = IniFile.Instance.iniRead("SCANNER_CONFIG", "communicationSpeed", "9600");
             int speedNum;
-            // Turns the baud rate into the index that WelHwCom_PortOpen expects, from 600 → 1 up
-            // to 115200 → 9. Any value not in the list falls back to index 5, which is 9600.
+            // Turns the baud rate into the index that WelHwCom_PortOpen expects. Any value not in
+            // the list falls back to 9600.
             switch (speedStr)
             {
                 case "600":
-                    speedNum = 1;
+                    speedNum = ScanUtil.WELHWCOM_BAUD_600;
                     break;
                 case "1200":
-                    speedNum = 2;
+                    speedNum = ScanUtil.WELHWCOM_BAUD_1200;
                     break;
                 case "2400":
-                    speedNum = 3;
+                    speedNum = ScanUtil.WELHWCOM_BAUD_2400;
                     break;
                 case "4800":
-                    speedNum = 4;
+                    speedNum = ScanUtil.WELHWCOM_BAUD_4800;
                     break;
                 case "9600":
-                    speedNum = 5;
+                    speedNum = ScanUtil.WELHWCOM_BAUD_9600;
                     break;
                 case "19200":
-                    speedNum = 6;
+                    speedNum = ScanUtil.WELHWCOM_BAUD_19200;
                     break;
                 case "38400":
-                    speedNum = 7;
+                    speedNum = ScanUtil.WELHWCOM_BAUD_38400;
                     break;
                 case "57600":
-                    speedNum = 8;
+                    speedNum = ScanUtil.WELHWCOM_BAUD_57600;
                     break;
                 case "115200":
-                    speedNum = 9;
+                    speedNum = ScanUtil.WELHWCOM_BAUD_115200;
                     break;
                 default:
-                    speedNum = 5;
+                    speedNum = ScanUtil.WELHWCOM_BAUD_9600;
                     break;
             }
             if (IniFile.Instance.iniRead("DATA_CONFIG", "specifiedTimeEnable1", "") == "true")
@@ -283,7 +283,7 @@ namespace WedgeShots
             }
             // A negative handle means the open failed. Every later ScanUtil call depends on comId
             // being the handle returned here.
-            comId = ScanUtil.WelHwCom_PortOpen(portNum - 1, speedNum, 1, 0, 0, 2, 10);
+            comId = ScanUtil.WelHwCom_PortOpen(portNum - 1, speedNum, ScanUtil.WELHWCOM_DATABIT_8, ScanUtil.WELHWCOM_STOPBIT_1, ScanUtil.WELHWCOM_PARITY_NONE, ScanUtil.WELHWCOM_FLOW_RTSCTS, 10);
             if (comId >= 0)
             {
                 // Reads and discards anything already waiting in the buffer, so stale bytes are

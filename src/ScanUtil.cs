@@ -252,7 +252,7 @@ namespace WedgeShots {
             byte[] pRcvBuffer = new byte[2048];
 
             // 受信データを取得 Protocol 2：2P
-            int pRet = WelHwCom_ImageRecv(comId, new StringBuilder(filename), pRcvBuffer, 2048, 2);
+            int pRet = WelHwCom_ImageRecv(comId, new StringBuilder(filename), pRcvBuffer, 2048, WELHWCOM_PROTOCOL_2P);
             if (pRet > 0 && pRcvBuffer.Length >= pRet)
             {
                 ret = Encoding.GetEncoding("shift_jis").GetString(pRcvBuffer, 0, pRet);
